@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Slides the object by ToPos from the position it had the first time it was enabled.
+/// </summary>
+public class TweenAdd : MonoBehaviour
+{
+	public Vector3 ToPos;
+
+	private void Awake()
+	{
+		if (base.GetComponent<UIAnchor>() != null)
+		{
+			base.GetComponent<UIAnchor>().enabled = true;
+		}
+	}
+
+	private void OnEnable()
+	{
+		if (base.GetComponent<UIAnchor>() != null)
+		{
+			base.GetComponent<UIAnchor>().enabled = true;
+		}
+		TweenPosition component = base.GetComponent<TweenPosition>();
+		// The tween is disabled first so the new from and to values apply before it restarts.
+		component.enabled = false;
+		// A zero FromPos_1 means no start has been captured yet. An object whose real start is the
+		// origin therefore captures it again on each enable.
+		if (this.FromPos_1 == Vector3.zero)
+		{
+			Vector3 localPosition = base.gameObject.transform.localPosition;
+			component.from = localPosition;
+			component.to = localPosition + this.ToPos;
+			this.FromPos_1 = localPosition;
+		}
+		else
+		{
+			component.from = this.FromPos_1;
+			component.to = this.FromPos_1 + this.ToPos;
+		}
+		component.enabled = true;
+		component.PlayForward();
+	}
+
+	/// <summary>
+	/// The anchor is turned off once the tween finishes, so it stops overriding the tweened
+	/// position.
+	/// </summary>
+	public void Finished()
+	{
+		if (base.GetComponent<UIAnchor>() != null)
+		{
+			base.GetComponent<UIAnchor>().enabled = false;
+		}
+	}
+
+	private Vector3 FromPos_1 = Vector3.zero;
+}
