@@ -1,7 +1,7 @@
 public class TipInfoData
 {
 	/// <summary>
-	/// Empty table, so there are no tip entries to pick from.
+	/// The tips by their string ids.
 	/// </summary>
-	public static readonly TipInfo[] datas = new TipInfo[] { };
+	public static readonly TipInfo[] datas = new TipInfo[] { new TipInfo(520), new TipInfo(521), new TipInfo(522) };
 }
