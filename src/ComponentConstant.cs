@@ -9,7 +9,7 @@ public class ComponentConstant
 	/// With no parent given, the dialog goes under the object tagged PanelRoot. Either button
 	/// closes it; confirm then calls onConfirm, and cancel calls onCancel if there is one.
 	/// </summary>
-	public static DialogWidget CreateDialog(GameObject parent, AbstractController controller, string title, string text,
+	public static void CreateDialog(GameObject parent, AbstractController controller, string title, string text,
 		UIEventListener.VoidDelegate onConfirm, UIEventListener.VoidDelegate onCancel)
 	{
 		GameObject dialog = Object.Instantiate(Resources.Load("Prefab/Component/ItemDialog")) as GameObject;
@@ -34,7 +34,6 @@ public class ComponentConstant
 				onCancel(go);
 			}
 		});
-		return widget;
 	}
 }
 
