@@ -278,16 +278,16 @@ public class LevelView : AbstractView
             float itemPosy = itemPos.x;
 
 
-            // This is the distance from the current page, counted in whole pages. A page half a
-            // loop or more away is moved to the other side by a full loop of chapters. This keeps
+            // This is the distance from the current page, counted in whole pages. A page more than
+            // half a loop away is moved to the other side by a full loop of chapters. This keeps
             // the pages on both sides of the current one filled, so paging wraps.
             int temp = (int)((indexCurrentPagePosy - itemPosy) / 1920);
 
-            if (temp >= LevelInfoManager.GetGameChapters().Count/2)
+            if (temp > LevelInfoManager.GetGameChapters().Count/2)
             {
                 itemChapterList[i].transform.localPosition = itemChapterList[i].transform.localPosition + new Vector3(1920 * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }
-            else if (temp <= -LevelInfoManager.GetGameChapters().Count/2)
+            else if (temp < -LevelInfoManager.GetGameChapters().Count/2)
             {
                 itemChapterList[i].transform.localPosition = itemChapterList[i].transform.localPosition - new Vector3(1920  * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }

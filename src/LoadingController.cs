@@ -76,6 +76,7 @@ public class LoadingController : AbstractController
     }
     void ShowInterstitialGiftCanceled(GameObject button)
     {
+        panelVideo.SetActive(false);
         StartCoroutine(loadScene(Constant.SceneName2Load));
     }
 

@@ -24,14 +24,14 @@ public class TweenAdd : MonoBehaviour
 		TweenPosition component = base.GetComponent<TweenPosition>();
 		// The tween is disabled first so the new from and to values apply before it restarts.
 		component.enabled = false;
-		// A zero FromPos_1 means no start has been captured yet. An object whose real start is the
-		// origin therefore captures it again on each enable.
-		if (this.FromPos_1 == Vector3.zero)
+		// The start is captured on the first enable only, even when it is the origin.
+		if (!this.hasFromPos)
 		{
 			Vector3 localPosition = base.gameObject.transform.localPosition;
 			component.from = localPosition;
 			component.to = localPosition + this.ToPos;
 			this.FromPos_1 = localPosition;
+			this.hasFromPos = true;
 		}
 		else
 		{
@@ -55,4 +55,5 @@ public class TweenAdd : MonoBehaviour
 	}
 
 	private Vector3 FromPos_1 = Vector3.zero;
+	private bool hasFromPos = false;
 }

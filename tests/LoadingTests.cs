@@ -25,6 +25,7 @@ public class LoadingTests : GameTest
 		Open("Loading");
 		Assert.False(Shown("continue"));
 		Tap("no", 8);
+		Assert.False(Shown("panelVideo"));
 		Assert.Equal("100%", Text("progress"));
 		Assert.True(Shown("continue"));
 		Assert.Equal(0, GameSettings.CountN2O);

@@ -47,5 +47,15 @@ public class MenuTests : GameTest
 		title.SetActive(true);
 		Application.Run(1);
 		Assert.Equal(new Vector3(0, 575, 0), title.transform.localPosition);
+		GameObject atOrigin = new GameObject("atOrigin");
+		atOrigin.SetActive(false);
+		atOrigin.AddComponent<TweenPosition>();
+		atOrigin.AddComponent<TweenAdd>().ToPos = new Vector3(0, -200, 0);
+		atOrigin.SetActive(true);
+		Application.Run(8);
+		atOrigin.SetActive(false);
+		atOrigin.SetActive(true);
+		Application.Run(8);
+		Assert.Equal(new Vector3(0, -200, 0), atOrigin.transform.localPosition);
 	}
 }
