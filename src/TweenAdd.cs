@@ -30,13 +30,13 @@ public class TweenAdd : MonoBehaviour
 			Vector3 localPosition = base.gameObject.transform.localPosition;
 			component.from = localPosition;
 			component.to = localPosition + this.ToPos;
-			this.FromPos_1 = localPosition;
+			this.fromPos = localPosition;
 			this.hasFromPos = true;
 		}
 		else
 		{
-			component.from = this.FromPos_1;
-			component.to = this.FromPos_1 + this.ToPos;
+			component.from = this.fromPos;
+			component.to = this.fromPos + this.ToPos;
 		}
 		component.enabled = true;
 		component.PlayForward();
@@ -54,6 +54,6 @@ public class TweenAdd : MonoBehaviour
 		}
 	}
 
-	private Vector3 FromPos_1 = Vector3.zero;
+	private Vector3 fromPos = Vector3.zero;
 	private bool hasFromPos = false;
 }
