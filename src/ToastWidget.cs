@@ -4,10 +4,10 @@ using UnityEngine;
 
 public class ToastItem
 {
-	public ToastItem(int a,int b)
+	public ToastItem(int type,int number)
 	{
-		type = a;
-		number = b;
+		this.type = type;
+		this.number = number;
 	}
 	public int type;
 	public int number;
