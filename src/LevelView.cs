@@ -269,25 +269,23 @@ public class LevelView : AbstractView
     /// </summary>
     private void UpdateTransform()
     {
-        Vector3 indexCurrentPagePos = itemChapterList[GameSettings.IndexLevelPage].transform.localPosition;
-        float indexCurrentPagePosy = indexCurrentPagePos.x;
+        float currentPageX = itemChapterList[GameSettings.IndexLevelPage].transform.localPosition.x;
 
         for (int i = 0; i < itemChapterList.Count; i++)
         {
-            Vector3 itemPos = itemChapterList[i].transform.localPosition;
-            float itemPosy = itemPos.x;
+            float itemX = itemChapterList[i].transform.localPosition.x;
 
 
             // This is the distance from the current page, counted in whole pages. A page more than
             // half a loop away is moved to the other side by a full loop of chapters. This keeps
             // the pages on both sides of the current one filled, so paging wraps.
-            int temp = (int)((indexCurrentPagePosy - itemPosy) / 1920);
+            int pageDistance = (int)((currentPageX - itemX) / 1920);
 
-            if (temp > LevelInfoManager.GetGameChapters().Count/2)
+            if (pageDistance > LevelInfoManager.GetGameChapters().Count/2)
             {
                 itemChapterList[i].transform.localPosition = itemChapterList[i].transform.localPosition + new Vector3(1920 * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }
-            else if (temp < -LevelInfoManager.GetGameChapters().Count/2)
+            else if (pageDistance < -LevelInfoManager.GetGameChapters().Count/2)
             {
                 itemChapterList[i].transform.localPosition = itemChapterList[i].transform.localPosition - new Vector3(1920  * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }
