@@ -230,7 +230,7 @@ public class TutorialController : MonoBehaviour
 	/// </summary>
 	public void OnGet()
 	{
-		if (!(Time.realtimeSinceStartup - msgBoxShowTime < 1f))
+		if (Time.realtimeSinceStartup - msgBoxShowTime >= 1f)
 		{
 			msgBoxShowTime = -1f;
 			EnableScreenCollider(false, 0.5f);
